@@ -1,0 +1,9 @@
+namespace TorchView.Game
+{
+    public sealed class Spell
+    {
+        public string Name { get; set; }
+
+        public uint Level { get; set; }
+    }
+}
