@@ -1,0 +1,7 @@
+using TorchView.Game;
+
+namespace TorchView.CharacterEditor.Services {
+	public interface IGameExporter {
+		void Export(SaveGame game, string filename);
+	}
+}
