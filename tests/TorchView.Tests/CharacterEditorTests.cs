@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using TorchView.CharacterEditor;
 using TorchView.CharacterEditor.Services;
-using TorchView.Game;
 using Xunit;
 
 namespace TorchView.Tests
@@ -21,11 +20,6 @@ namespace TorchView.Tests
         public void Dispose()
         {
             Directory.Delete(_Folder, true);
-        }
-
-        static SaveGame Game()
-        {
-            return SaveGame.Read(new BinaryReader(new MemoryStream(SaveFile.Write())));
         }
 
         [Fact]
@@ -45,7 +39,7 @@ namespace TorchView.Tests
         public void GameExporterWritesTheGameAsXml()
         {
             var filename = Path.Combine(_Folder, "Hero.xml");
-            new GameExporter().Export(Game(), filename);
+            new GameExporter().Export(SaveFile.Read(SaveFile.Write()), filename);
 
             var character = XDocument.Load(filename).Root.Elements().Single(e => e.Name.LocalName == "MainCharacter");
             Func<string, string> value = name => character.Elements().Single(e => e.Name.LocalName == name).Value;
@@ -56,7 +50,7 @@ namespace TorchView.Tests
         [Fact]
         public void PropertyViewModelShowsACollectionAsItsCountWithIndexedItemsAndAClassAsItsProperties()
         {
-            var properties = PropertyViewModel.GetProperties(Game());
+            var properties = PropertyViewModel.GetProperties(SaveFile.Read(SaveFile.Write()));
 
             var mappings = properties.Single(p => p.Property == "FunctionKeyMappings");
             Assert.Equal("Count: 2", mappings.Value);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using TorchView.Game;
 
 namespace TorchView.Tests
 {
@@ -47,6 +48,11 @@ namespace TorchView.Tests
             String(w, "Town"); w.Write(15); w.Write(2u); w.Write(0u); w.Write(2u); w.Write(7u); w.Write(9u);
             w.Write(2); w.Write(-1L); w.Write(0L); w.Write(0); w.Write(42L); w.Write(0L); w.Write(11);
             return stream.ToArray();
+        }
+
+        public static SaveGame Read(byte[] data)
+        {
+            return SaveGame.Read(new BinaryReader(new MemoryStream(data)));
         }
 
         static void String(BinaryWriter w, string value)

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Input;
 using TorchView.Game;
 using TorchView.Windows;
@@ -9,15 +8,10 @@ namespace TorchView.Tests
 {
     public class SaveGameTests
     {
-        static SaveGame Read(byte[] data)
-        {
-            return SaveGame.Read(new BinaryReader(new MemoryStream(data)));
-        }
-
         [Fact]
         public void ReadsEachPartOfASave()
         {
-            var game = Read(SaveFile.Write());
+            var game = SaveFile.Read(SaveFile.Write());
 
             var hero = game.MainCharacter;
             Assert.Equal("Hero", game.ToString());
@@ -55,7 +49,7 @@ namespace TorchView.Tests
         [Fact]
         public void AnyCheaterByteButNIsACheatAndNegativeCountsGiveEmptyLists()
         {
-            var game = Read(SaveFile.Write(cheater: 0, listCount: -1));
+            var game = SaveFile.Read(SaveFile.Write(cheater: 0, listCount: -1));
 
             var hero = game.MainCharacter;
             Assert.True(hero.Cheater);
