@@ -64,10 +64,14 @@ namespace TorchView.CharacterEditor {
 
 			// Process save file dialog box results
 			if(result == true) {
-				// Export runs off the UI thread. The continuation has no options, so the notice
-				// appears even when Export throws.
+				// Export runs off the UI thread. The notice tells whether Export completed or threw.
 				Task.Factory.StartNew(() => this._GameExporter.Export(savedGame, dialog.FileName))
-					.ContinueWith(t => mainDispatcher.BeginInvoke(new Action(() => this._MessageBoxService.Show("Save Game export completed.", "Export Completed", MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK))));
+					.ContinueWith(t => mainDispatcher.BeginInvoke(new Action(() => {
+						if(t.IsFaulted)
+							this._MessageBoxService.Show(t.Exception.InnerException.Message, "Export Failed", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
+						else
+							this._MessageBoxService.Show("Save Game export completed.", "Export Completed", MessageBoxButton.OK, MessageBoxImage.Information, MessageBoxResult.OK);
+					})));
 			}
 		}
 

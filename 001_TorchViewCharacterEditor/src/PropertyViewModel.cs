@@ -72,11 +72,10 @@ namespace TorchView.CharacterEditor {
 
 			if(propertyValue != null) {
 				var coll = propertyValue as ICollection;
-				var cnt = 0;
 
 				if(coll != null)
-					subs = coll.Cast<object>().Select(o => new PropertyViewModel() {
-						Property = (cnt++).ToString(),
+					subs = coll.Cast<object>().Select((o, index) => new PropertyViewModel() {
+						Property = index.ToString(),
 						Value = o,
 						SubItems = GetSubItems(o)
 					});
