@@ -9,7 +9,7 @@ using TorchView.Windows;
 
 namespace TorchView.FileStore {
     /// <summary>
-    /// Viewmodel interface for a StoreFileViewModel.
+    /// Viewmodel interface for a GameFileViewModel.
     /// </summary>
     public interface IGameFileViewModel {
         /// <summary>
