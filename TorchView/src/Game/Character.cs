@@ -51,9 +51,9 @@ namespace TorchView.Game
 
 		public int Unknown12 { get; set; }
 
-		public TorchView.Game.Vector Position { get; set; }
+		public Vector Position { get; set; }
 
-		public TorchView.Game.Matrix Orientation { get; set; }
+		public Matrix Orientation { get; set; }
 
 		public uint PlayerLevel { get; set; }
 
@@ -97,9 +97,9 @@ namespace TorchView.Game
 
 		public uint[] SkillLevels { get; private set; }
 
-		public TorchView.Game.Spell[] Spells { get; set; }
+		public Spell[] Spells { get; set; }
 
-		public TorchView.Game.ResistBonus BonusResistance { get; set; }
+		public ResistBonus BonusResistance { get; set; }
 
 		public int Strength { get; set; }
 
@@ -119,21 +119,21 @@ namespace TorchView.Game
 
 		public string[] Mods { get; private set; }
 
-		public TorchView.Game.Item[] Items { get; set; }
+		public Item[] Items { get; set; }
 
-		public TorchView.Game.Effect[] PassiveEffects { get; set; }
+		public Effect[] PassiveEffects { get; set; }
 
-		public TorchView.Game.Effect[] UseEffects { get; set; }
+		public Effect[] UseEffects { get; set; }
 
-		public TorchView.Game.Effect[] TargetEffects { get; set; }
+		public Effect[] TargetEffects { get; set; }
 
 		/// <summary>
 		/// Reads one character record from the reader's current position; the four blocks must run
 		/// in this order because each continues where the last stopped.
 		/// </summary>
-		public static TorchView.Game.Character Read(BinaryReader reader)
+		public static Character Read(BinaryReader reader)
 		{
-			var character = new TorchView.Game.Character();
+			var character = new Character();
 
 			ReadFirstBlock(character, reader);
 			ReadSecondBlock(character, reader);
@@ -143,7 +143,7 @@ namespace TorchView.Game
 			return character;
 		}
 
-		private static void ReadFirstBlock(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadFirstBlock(Character character, BinaryReader reader)
 		{
 			character.Unknown1 = reader.ReadByte();
 			character.CharacterBaseID = reader.ReadInt64();
@@ -170,15 +170,15 @@ namespace TorchView.Game
 		/// Position and Orientation are read by Vector.Read and Matrix.Read, so the size of this
 		/// block depends on those readers.
 		/// </summary>
-		private static void ReadSecondBlock(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadSecondBlock(Character character, BinaryReader reader)
 		{
 			character.Unknown10 = reader.ReadInt32();
-			character.Name = TorchView.Game.SVTHelper.ReadString(reader);
+			character.Name = SVTHelper.ReadString(reader);
 			character.Unknown11 = reader.ReadInt32();
 			character.Unknown12 = reader.ReadInt32();
-			character.Position = TorchView.Game.Vector.Read(reader);
+			character.Position = Vector.Read(reader);
 			// Matrix.Read consumes sixteen singles, 64 bytes.
-			character.Orientation = TorchView.Game.Matrix.Read(reader);
+			character.Orientation = Matrix.Read(reader);
 			character.PlayerLevel = reader.ReadUInt32();
 			character.Experience = reader.ReadUInt32();
 			character.FameLevel = reader.ReadUInt32();
@@ -191,7 +191,7 @@ namespace TorchView.Game
 			character.Unknown13 = reader.ReadInt32();
 			character.Unknown14 = reader.ReadInt32();
 			character.Unknown15 = reader.ReadInt32();
-			character.TimePlayed = TorchView.Game.Time.Read(reader);
+			character.TimePlayed = Time.Read(reader);
 			character.Unknown17 = reader.ReadSingle();
 			character.RemainingStatPoints = reader.ReadInt32();
 			character.RemainingSkillPoints = reader.ReadInt32();
@@ -206,7 +206,7 @@ namespace TorchView.Game
 		/// <summary>
 		/// Skill levels, four spells, resistances, attributes and gold, in this order.
 		/// </summary>
-		private static void ReadThirdBlock(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadThirdBlock(Character character, BinaryReader reader)
 		{
 			// The count is unsigned and not bounded, so a large value allocates a large array
 			// before any level is read.
@@ -215,7 +215,7 @@ namespace TorchView.Game
 			ReadSkills(character, reader, skillCount);
 			ReadSpells(character, reader);
 
-			character.BonusResistance = TorchView.Game.ResistBonus.Read(reader);
+			character.BonusResistance = ResistBonus.Read(reader);
 			character.Strength = reader.ReadInt32();
 			// Dexterity comes before Defense in the file, unlike the property order.
 			character.Dexterity = reader.ReadInt32();
@@ -227,7 +227,7 @@ namespace TorchView.Game
 			character.Unknown22 = reader.ReadInt32();
 		}
 
-		private static void ReadSkills(TorchView.Game.Character character, BinaryReader reader, uint skillCount)
+		private static void ReadSkills(Character character, BinaryReader reader, uint skillCount)
 		{
 			var skillLevels = new uint[skillCount];
 
@@ -243,15 +243,15 @@ namespace TorchView.Game
 		/// Always exactly four spells; each is a string followed by a uint level, with no count in
 		/// the file.
 		/// </summary>
-		private static void ReadSpells(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadSpells(Character character, BinaryReader reader)
 		{
-			var spells = new TorchView.Game.Spell[4];
+			var spells = new Spell[4];
 
 			for (var index = 0; index < 4; index++)
 			{
 				// Name is read before Level; object initializers run in written order, which
 				// matches the file.
-				spells[index] = new TorchView.Game.Spell { Name = TorchView.Game.SVTHelper.ReadString(reader), Level = reader.ReadUInt32() };
+				spells[index] = new Spell { Name = SVTHelper.ReadString(reader), Level = reader.ReadUInt32() };
 			}
 
 			character.Spells = spells;
@@ -260,7 +260,7 @@ namespace TorchView.Game
 		/// <summary>
 		/// Mods, items, then passive, use and target effects, each with its own count prefix.
 		/// </summary>
-		private static void ReadFourthBlock(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadFourthBlock(Character character, BinaryReader reader)
 		{
 			ReadMods(character, reader);
 			ReadItems(character, reader);
@@ -273,7 +273,7 @@ namespace TorchView.Game
 		/// <summary>
 		/// A negative count is treated as zero so that no mods are read and the array is empty.
 		/// </summary>
-		private static void ReadMods(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadMods(Character character, BinaryReader reader)
 		{
 			var count = reader.ReadInt32();
 			if (count < 0)
@@ -285,7 +285,7 @@ namespace TorchView.Game
 
 			for (var index = 0; index < count; index++)
 			{
-				mods[index] = TorchView.Game.SVTHelper.ReadString(reader);
+				mods[index] = SVTHelper.ReadString(reader);
 			}
 
 			character.Mods = mods;
@@ -294,7 +294,7 @@ namespace TorchView.Game
 		/// <summary>
 		/// Negative counts become zero, giving an empty array rather than an allocation failure.
 		/// </summary>
-		private static void ReadItems(TorchView.Game.Character character, BinaryReader reader)
+		private static void ReadItems(Character character, BinaryReader reader)
 		{
 			var count = reader.ReadInt32();
 			if (count < 0)

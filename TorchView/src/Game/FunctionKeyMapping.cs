@@ -11,7 +11,7 @@ namespace TorchView.Game
 
 		public long unknown { get; set; }
 
-		public TorchView.Game.FunctionKey FunctionKey { get; set; }
+		public FunctionKey FunctionKey { get; set; }
 
 		public override string ToString()
 		{
